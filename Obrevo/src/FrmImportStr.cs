@@ -73,9 +73,7 @@ namespace Obrevo
 			{
 				return;
 			}
-			string[] array = File.ReadAllLines(txtpa.Text, Encoding.Default);
-			string[] array2 = array;
-			foreach (string text in array2)
+			foreach (string text in File.ReadAllLines(txtpa.Text, Encoding.Default))
 			{
 				// For example, with prefix "<", suffix ">" and lines "a", "" and "b", the items
 				// "<a>" and "<b>" are added.
