@@ -19,9 +19,9 @@ namespace Obrevo
 		/// Carries the text in and out; if the form closes without OK, it keeps the constructor's
 		/// value, or empty.
 		/// </summary>
-		public string Strtxt;
+		public string Strtxt = "";
 
-		private IContainer components;
+		private IContainer components = null;
 		
 		private TextBox txtstr;
 
@@ -46,8 +46,6 @@ namespace Obrevo
 
 		public FrmContentedit(string str)
 		{
-			Strtxt = "";
-			components = null;
 			if (str != "")
 			{
 				Strtxt = str;
@@ -57,8 +55,6 @@ namespace Obrevo
 
 		public FrmContentedit()
 		{
-			Strtxt = "";
-			components = null;
 			InitializeComponent();
 		}
 

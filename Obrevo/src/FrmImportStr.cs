@@ -17,7 +17,7 @@ namespace Obrevo
 	{
 		private ListBox listbox;
 
-		private IContainer components;
+		private IContainer components = null;
 
 		private Label label1;
 
@@ -39,13 +39,11 @@ namespace Obrevo
 
 		public FrmImportStr()
 		{
-			components = null;
 			InitializeComponent();
 		}
 
 		public FrmImportStr(ref ListBox _listbox)
 		{
-			components = null;
 			InitializeComponent();
 			listbox = _listbox;
 		}

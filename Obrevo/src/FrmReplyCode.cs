@@ -19,7 +19,7 @@ namespace Obrevo
 
 		private string filter;
 
-		private IContainer components;
+		private IContainer components = null;
 
 		private TextBox txtvalue;
 
@@ -29,7 +29,6 @@ namespace Obrevo
 
 		public FrmReplyCode(int mode, ref TextBox txt)
 		{
-			components = null;
 			InitializeComponent();
 			textbox = txt;
 			switch (mode)
