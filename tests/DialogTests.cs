@@ -43,7 +43,7 @@ namespace Tests
 				Find<TextBox>(form, "txtSuffix").Text = ">";
 				Find<Button>(form, "btnsure").PerformClick();
 				Assert.Empty(listbox.Items);
-				Find<TextBox>(form, "txtpa").Text = path;
+				Find<TextBox>(form, "txtPath").Text = path;
 				Find<Button>(form, "btnsure").PerformClick();
 			}
 			File.Delete(path);

@@ -21,7 +21,7 @@ namespace Obrevo
 
 		private Label label1;
 
-		private TextBox txtpa;
+		private TextBox txtPath;
 
 		private Label label2;
 
@@ -55,7 +55,7 @@ namespace Obrevo
 			openFileDialog.FilterIndex = 1;
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				txtpa.Text = openFileDialog.FileName;
+				txtPath.Text = openFileDialog.FileName;
 			}
 		}
 
@@ -67,11 +67,11 @@ namespace Obrevo
 		private void btnsure_Click(object sender, EventArgs e)
 		{
 			// Without a chosen path, confirm does nothing.
-			if (txtpa.Text == "")
+			if (txtPath.Text == "")
 			{
 				return;
 			}
-			foreach (string text in File.ReadAllLines(txtpa.Text, Encoding.Default))
+			foreach (string text in File.ReadAllLines(txtPath.Text, Encoding.Default))
 			{
 				// For example, with prefix "<", suffix ">" and lines "a", "" and "b", the items
 				// "<a>" and "<b>" are added.
@@ -94,7 +94,7 @@ namespace Obrevo
 		private void InitializeComponent()
 		{
 			this.label1 = new System.Windows.Forms.Label();
-			this.txtpa = new System.Windows.Forms.TextBox();
+			this.txtPath = new System.Windows.Forms.TextBox();
 			this.label2 = new System.Windows.Forms.Label();
 			this.txtPrefix = new System.Windows.Forms.TextBox();
 			this.label3 = new System.Windows.Forms.Label();
@@ -109,11 +109,11 @@ namespace Obrevo
 			this.label1.Size = new System.Drawing.Size(29, 12);
 			this.label1.TabIndex = 0;
 			this.label1.Text = "路徑";
-			this.txtpa.Enabled = false;
-			this.txtpa.Location = new System.Drawing.Point(47, 6);
-			this.txtpa.Name = "txtpa";
-			this.txtpa.Size = new System.Drawing.Size(403, 21);
-			this.txtpa.TabIndex = 1;
+			this.txtPath.Enabled = false;
+			this.txtPath.Location = new System.Drawing.Point(47, 6);
+			this.txtPath.Name = "txtPath";
+			this.txtPath.Size = new System.Drawing.Size(403, 21);
+			this.txtPath.TabIndex = 1;
 			this.label2.AutoSize = true;
 			this.label2.Location = new System.Drawing.Point(12, 37);
 			this.label2.Name = "label2";
@@ -165,7 +165,7 @@ namespace Obrevo
 			base.Controls.Add(this.label3);
 			base.Controls.Add(this.txtPrefix);
 			base.Controls.Add(this.label2);
-			base.Controls.Add(this.txtpa);
+			base.Controls.Add(this.txtPath);
 			base.Controls.Add(this.label1);
 			base.MaximizeBox = false;
 			base.MinimizeBox = false;
